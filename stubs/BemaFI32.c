@@ -5,57 +5,50 @@
  * received and the source file's size. Returns: 1 success, -1 source file can't be opened,
  * -2 invalid parameter (Comando outside 0..4), -3 destination file can't be written.
  */
+#include <stdarg.h>
 #include <stdio.h>
 
-static long tamanho(const char *arquivo)
+/* Checks the source file, then writes the listing to destino, ending with the source's size. */
+static int grava(const char *ArquivoOrigem, const char *destino, const char *formato, ...)
 {
     long n;
-    FILE *f = fopen(arquivo, "rb");
+    va_list ap;
+    FILE *f = fopen(ArquivoOrigem, "rb");
 
     if (f == NULL)
         return -1;
     fseek(f, 0, SEEK_END);
     n = ftell(f);
     fclose(f);
-    return n;
+    f = fopen(destino, "w");
+    if (f == NULL)
+        return -3;
+    va_start(ap, formato);
+    vfprintf(f, formato, ap);
+    va_end(ap);
+    fprintf(f, "TamanhoOrigem=%ld\n", n);
+    fclose(f);
+    return 1;
 }
 
 int Pririro_FI_FormatoDadosMF(const char *ArquivoOrigem, const char *ArquivoDestino, const char *TipoFormato,
                               const char *TipoRelatorio, const char *TipoIntervalo, const char *DadoInicial,
                               const char *DadoFinal)
 {
-    long n = tamanho(ArquivoOrigem);
-    FILE *f;
-
-    if (n < 0)
-        return -1;
-    f = fopen(ArquivoDestino, "w");
-    if (f == NULL)
-        return -3;
-    fprintf(f, "FormatoDadosMF\nArquivoOrigem=%s\nArquivoDestino=%s\nTipoFormato=%s\nTipoRelatorio=%s\n"
-               "TipoIntervalo=%s\nDadoInicial=%s\nDadoFinal=%s\nTamanhoOrigem=%ld\n",
-            ArquivoOrigem, ArquivoDestino, TipoFormato, TipoRelatorio, TipoIntervalo, DadoInicial, DadoFinal, n);
-    fclose(f);
-    return 1;
+    return grava(ArquivoOrigem, ArquivoDestino,
+                 "FormatoDadosMF\nArquivoOrigem=%s\nArquivoDestino=%s\nTipoFormato=%s\nTipoRelatorio=%s\n"
+                 "TipoIntervalo=%s\nDadoInicial=%s\nDadoFinal=%s\n",
+                 ArquivoOrigem, ArquivoDestino, TipoFormato, TipoRelatorio, TipoIntervalo, DadoInicial, DadoFinal);
 }
 
 int Pririro_FI_FormatoDadosMFD(const char *ArquivoOrigem, const char *ArquivoDestino, const char *TipoFormato,
                                const char *TipoLeitura, const char *DadoInicial, const char *DadoFinal,
                                const char *Usuario)
 {
-    long n = tamanho(ArquivoOrigem);
-    FILE *f;
-
-    if (n < 0)
-        return -1;
-    f = fopen(ArquivoDestino, "w");
-    if (f == NULL)
-        return -3;
-    fprintf(f, "FormatoDadosMFD\nArquivoOrigem=%s\nArquivoDestino=%s\nTipoFormato=%s\nTipoLeitura=%s\n"
-               "DadoInicial=%s\nDadoFinal=%s\nUsuario=%s\nTamanhoOrigem=%ld\n",
-            ArquivoOrigem, ArquivoDestino, TipoFormato, TipoLeitura, DadoInicial, DadoFinal, Usuario, n);
-    fclose(f);
-    return 1;
+    return grava(ArquivoOrigem, ArquivoDestino,
+                 "FormatoDadosMFD\nArquivoOrigem=%s\nArquivoDestino=%s\nTipoFormato=%s\nTipoLeitura=%s\n"
+                 "DadoInicial=%s\nDadoFinal=%s\nUsuario=%s\n",
+                 ArquivoOrigem, ArquivoDestino, TipoFormato, TipoLeitura, DadoInicial, DadoFinal, Usuario);
 }
 
 /* Writes beside the source file, as <ArquivoOrigem>.cotepe.txt. */
@@ -64,21 +57,13 @@ int Pririro_FI_ArquivoMFD(const char *ArquivoOrigem, const char *DadoInicial, co
                           const char *CNPJPAF, int GerarUnico)
 {
     char destino[4096];
-    long n = tamanho(ArquivoOrigem);
-    FILE *f;
 
-    if (n < 0)
-        return -1;
     if (Comando < 0 || Comando > 4)
         return -2;
     snprintf(destino, sizeof destino, "%s.cotepe.txt", ArquivoOrigem);
-    f = fopen(destino, "w");
-    if (f == NULL)
-        return -3;
-    fprintf(f, "ArquivoMFD\nArquivoOrigem=%s\nDadoInicial=%s\nDadoFinal=%s\nTipoParametro=%s\nUsuario=%s\n"
-               "Comando=%d\nChaveCripto=%s\nCNPJPAF=%s\nGerarUnico=%d\nTamanhoOrigem=%ld\n",
-            ArquivoOrigem, DadoInicial, DadoFinal, TipoParametro, Usuario, Comando, ChaveCripto, CNPJPAF,
-            GerarUnico, n);
-    fclose(f);
-    return 1;
+    return grava(ArquivoOrigem, destino,
+                 "ArquivoMFD\nArquivoOrigem=%s\nDadoInicial=%s\nDadoFinal=%s\nTipoParametro=%s\nUsuario=%s\n"
+                 "Comando=%d\nChaveCripto=%s\nCNPJPAF=%s\nGerarUnico=%d\n",
+                 ArquivoOrigem, DadoInicial, DadoFinal, TipoParametro, Usuario, Comando, ChaveCripto, CNPJPAF,
+                 GerarUnico);
 }
