@@ -130,9 +130,12 @@ namespace Tests
             Ctrl<TextBox>("tbOrigem").Text = origem;
             Ctrl<RadioButton>("rbPCOO").Checked = true;
             Ctrl<TextBox>("tbDadoFinal").Text = "77";
-            Ctrl<TextBox>("textBox1").Text = "003";
             Ctrl<ComboBox>("cbComando").SelectedIndex = 4;
             Ctrl<RadioButton>("rbDiario").Checked = true;
+            Ctrl<TextBox>("textBox1").Text = "";
+            Assert.Equal("Usuário inválido!", Clicar("btOK"));
+            Assert.False(File.Exists(origem + ".cotepe.txt"));
+            Ctrl<TextBox>("textBox1").Text = "003";
 
             Assert.Equal("Arquivo(s) gerado(s) com sucesso!", Clicar("btOK"));
             string gerado = File.ReadAllText(origem + ".cotepe.txt");
@@ -171,6 +174,9 @@ namespace Tests
             Assert.Equal("Relatorio.rtf", destino.Text);
             Ctrl<RadioButton>("rbTxt").Checked = true;
             Assert.Equal("Relatorio.txt", destino.Text);
+            destino.Text = "rel";
+            Ctrl<RadioButton>("rbRtf").Checked = true;
+            Assert.Equal("rel.rtf", destino.Text);
             tela.Dispose();
 
             Abrir<FormRelMFD>();

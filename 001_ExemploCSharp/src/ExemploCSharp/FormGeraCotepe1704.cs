@@ -18,14 +18,15 @@ namespace ExemploCSharp
 
         private void btLocalizaOrigem_Click(object sender, EventArgs e)
         {
-            OpenFileDialog lofd = new OpenFileDialog();
-
-            lofd.Title = "Localizar Arquivo";
-            lofd.Filter = "Arquivo MFD (*.mfd)|*.mfd|Arquivo MF (*.mf)|*.mf";
-
-            if (lofd.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog lofd = new OpenFileDialog())
             {
-                tbOrigem.Text = lofd.FileName;
+                lofd.Title = "Localizar Arquivo";
+                lofd.Filter = "Arquivo MFD (*.mfd)|*.mfd|Arquivo MF (*.mf)|*.mf";
+
+                if (lofd.ShowDialog() == DialogResult.OK)
+                {
+                    tbOrigem.Text = lofd.FileName;
+                }
             }
         }
 
@@ -65,6 +66,13 @@ namespace ExemploCSharp
         private void btOK_Click(object sender, EventArgs e)
         {
 
+            int iUsuario;
+            if (!int.TryParse(textBox1.Text, out iUsuario))
+            {
+                MessageBox.Show("Usuário inválido!");
+                return;
+            }
+
             btCancelar.Enabled = false;
             btOK.Enabled = false;
 
@@ -86,10 +94,10 @@ namespace ExemploCSharp
             sChaveCripto = "CHAVE_CRIPTO_PLACEHOLDER";
             sCNPJPAF = "CNPJ_PAF_PLACEHOLDER";
 
-            // Convert.ToInt32 drops leading zeros, so "001" is sent as "1". The combo's index is
+            // Parsing drops leading zeros, so "001" is sent as "1". The combo's index is
             // passed directly, so item order must keep matching the numbers shown (0 MF to 4 RFD).
             // The index is -1 if nothing is selected.
-            iRetorno = FiscalPrinterPririro.BemaFI32.Pririro_FI_ArquivoMFD(tbOrigem.Text, tbDadoInicial.Text, tbDadoFinal.Text, sParamentro, Convert.ToInt32(textBox1.Text).ToString(), cbComando.SelectedIndex, sChaveCripto, sCNPJPAF, iGerarUnico);
+            iRetorno = FiscalPrinterPririro.BemaFI32.Pririro_FI_ArquivoMFD(tbOrigem.Text, tbDadoInicial.Text, tbDadoFinal.Text, sParamentro, iUsuario.ToString(), cbComando.SelectedIndex, sChaveCripto, sCNPJPAF, iGerarUnico);
 
             // Only 1 counts as success. Every other code goes to Analisa_iRetorno.
             if (iRetorno == 1)

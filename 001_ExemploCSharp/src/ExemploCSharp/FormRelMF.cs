@@ -200,7 +200,7 @@ namespace ExemploCSharp
 			// 
 			// btSave
 			// 
-			this.btSave.Enabled = false;
+			this.btSave.Enabled = true;
 			this.btSave.Location = new System.Drawing.Point(605, 139);
 			this.btSave.Name = "btSave";
 			this.btSave.Size = new System.Drawing.Size(27, 23);
@@ -373,16 +373,13 @@ namespace ExemploCSharp
 
             if (rbTxt.Checked)
             {
-                // Assumes a four-character extension such as ".txt", so "Relatorio.rtf" becomes
-                // "Relatorio.txt". Text shorter than four characters makes Substring throw.
-                Name = tbArquivoDestino.Text.Substring(0, tbArquivoDestino.Text.Length - 4);
-                Name = Name + ".txt";
+                // Replaces the extension, or adds one, so "Relatorio.rtf" becomes "Relatorio.txt".
+                Name = System.IO.Path.ChangeExtension(tbArquivoDestino.Text, ".txt");
                 filtro = "Arquivo Texto (*.txt)|*.txt";
             }
             else
             {
-                Name = tbArquivoDestino.Text.Substring(0, tbArquivoDestino.Text.Length - 4);
-                Name = Name + ".rtf";
+                Name = System.IO.Path.ChangeExtension(tbArquivoDestino.Text, ".rtf");
                 filtro = "Arquivo RTF (*.rtf)|*.rtf";
             }
             tbArquivoDestino.Text = Name;
@@ -451,24 +448,28 @@ namespace ExemploCSharp
 
 		private string LocalizaArquivo(string filter)
 		{
-			OpenFileDialog FileDialog = new OpenFileDialog();
-			FileDialog.Title = "Localizar Arquivo";
-			FileDialog.Filter = filter;
-			
-			if (FileDialog.ShowDialog() == DialogResult.OK)
-				return FileDialog.FileName;
+			using (OpenFileDialog FileDialog = new OpenFileDialog())
+			{
+				FileDialog.Title = "Localizar Arquivo";
+				FileDialog.Filter = filter;
+
+				if (FileDialog.ShowDialog() == DialogResult.OK)
+					return FileDialog.FileName;
+			}
 			// An empty string means the dialog was cancelled; the caller tests Length.
 			return "";
         }
 
 		private void btSave_Click(object sender, System.EventArgs e)
 		{
-			SaveFileDialog FileDialog = new SaveFileDialog();
-			FileDialog.Title = "Salvar arquivo";
-            FileDialog.Filter = filtro;
+			using (SaveFileDialog FileDialog = new SaveFileDialog())
+			{
+				FileDialog.Title = "Salvar arquivo";
+				FileDialog.Filter = filtro;
 
-			if (FileDialog.ShowDialog() == DialogResult.OK)
-				tbArquivoDestino.Text = FileDialog.FileName;
+				if (FileDialog.ShowDialog() == DialogResult.OK)
+					tbArquivoDestino.Text = FileDialog.FileName;
+			}
         }
 	}
 }

@@ -98,31 +98,33 @@ namespace ExemploCSharp
 
         private void btFindOrigem_Click(object sender, EventArgs e)
         {
-            OpenFileDialog frmFind = new OpenFileDialog();
-
-            frmFind.Title = "Localizar Arquivo";
-
-            frmFind.Filter = "Arquivo MFD (*.mfd)|*.mfd|Arquivo MF (*.mf)|*.mf";
-
-            if (frmFind.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog frmFind = new OpenFileDialog())
             {
-                tbArquivoOrigem.Text = frmFind.FileName;
-                // A new source resets the destination name to match it.
-                ctrlFormatoChanged(sender, e);
+                frmFind.Title = "Localizar Arquivo";
+
+                frmFind.Filter = "Arquivo MFD (*.mfd)|*.mfd|Arquivo MF (*.mf)|*.mf";
+
+                if (frmFind.ShowDialog() == DialogResult.OK)
+                {
+                    tbArquivoOrigem.Text = frmFind.FileName;
+                    // A new source resets the destination name to match it.
+                    ctrlFormatoChanged(sender, e);
+                }
             }
         }
 
         private void btSave_Click(object sender, EventArgs e)
         {
-            SaveFileDialog frmFind = new SaveFileDialog();
-
-            frmFind.Title = "Salvar arquivo";
-
-            frmFind.Filter = filtro;
-
-            if (frmFind.ShowDialog() == DialogResult.OK)
+            using (SaveFileDialog frmFind = new SaveFileDialog())
             {
-                tbArquivoDestino.Text = frmFind.FileName;
+                frmFind.Title = "Salvar arquivo";
+
+                frmFind.Filter = filtro;
+
+                if (frmFind.ShowDialog() == DialogResult.OK)
+                {
+                    tbArquivoDestino.Text = frmFind.FileName;
+                }
             }
         }
 
