@@ -6,7 +6,7 @@ namespace ExemploCSharp
     static class Program
     {
         /// <summary>
-        /// Abre a tela pedida no primeiro argumento: MF, MFD ou COTEPE (sem argumento, MFD).
+        /// Opens the screen named by the first argument: MF, MFD or COTEPE (no argument opens MFD).
         /// </summary>
         [STAThread]
         static void Main(string[] args)

@@ -6,25 +6,25 @@ namespace FiscalPrinterPririro
     {
 
         /// <summary>
-        /// Gera o relatorio da Memoria Fiscal (MF) a partir do arquivo de origem.
+        /// Writes the fiscal memory (MF) report from the source file.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("BemaFI32.dll")]
         public static extern int Pririro_FI_FormatoDadosMF(string ArquivoOrigem, string ArquivoDestino, string TipoFormato, string TipoRelatorio, string TipoIntervalo, string DadoInicial, string DadoFinal);
 
         /// <summary>
-        /// Gera o relatorio da Memoria de Fita Detalhe (MFD) a partir do arquivo de origem.
+        /// Writes the detail tape memory (MFD) report from the source file.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("BemaFI32.dll")]
         public static extern int Pririro_FI_FormatoDadosMFD(string ArquivoOrigem, string ArquivoDestino, string TipoFormato, string TipoLeitura, string DadoInicial, string DadoFinal, string Usuario);
 
         /// <summary>
-        /// Gera o(s) arquivo(s) do Ato Cotepe 17/04 a partir do arquivo de origem.
+        /// Writes the Ato Cotepe 17/04 file(s) from the source file.
         /// </summary>
         [System.Runtime.InteropServices.DllImport("BemaFI32.dll")]
         public static extern int Pririro_FI_ArquivoMFD(string ArquivoOrigem, string DadoInicial, string DadoFinal, string TipoParametro, string Usuario, int Comando, string ChaveCripto, string CNPJPAF, int GerarUnico);
 
         /// <summary>
-        /// Mostra ao operador o erro correspondente ao retorno da dll (1 e sucesso e nao chega aqui).
+        /// Shows the operator the error for a return code of the dll (1 is success and never comes here).
         /// </summary>
         public static void Analisa_iRetorno(int iRetorno)
         {
