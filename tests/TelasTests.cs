@@ -132,10 +132,10 @@ namespace Tests
             Ctrl<TextBox>("tbDadoFinal").Text = "77";
             Ctrl<ComboBox>("cbComando").SelectedIndex = 4;
             Ctrl<RadioButton>("rbDiario").Checked = true;
-            Ctrl<TextBox>("textBox1").Text = "";
+            Ctrl<TextBox>("tbUsuario").Text = "";
             Assert.Equal("Usuário inválido!", Clicar("btOK"));
             Assert.False(File.Exists(origem + ".cotepe.txt"));
-            Ctrl<TextBox>("textBox1").Text = "003";
+            Ctrl<TextBox>("tbUsuario").Text = "003";
 
             Assert.Equal("Arquivo(s) gerado(s) com sucesso!", Clicar("btOK"));
             string gerado = File.ReadAllText(origem + ".cotepe.txt");

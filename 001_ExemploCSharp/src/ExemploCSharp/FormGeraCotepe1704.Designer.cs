@@ -20,7 +20,7 @@ namespace ExemploCSharp
             this.lbDadoInicial = new System.Windows.Forms.Label();
             this.btOK = new System.Windows.Forms.Button();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.tbUsuario = new System.Windows.Forms.TextBox();
             this.lbUsuario = new System.Windows.Forms.Label();
             this.rbPCOO = new System.Windows.Forms.RadioButton();
             this.rbPData = new System.Windows.Forms.RadioButton();
@@ -62,7 +62,7 @@ namespace ExemploCSharp
             // groupBox2
             // 
             this.groupBox2.Controls.Add(this.groupBox1);
-            this.groupBox2.Controls.Add(this.textBox1);
+            this.groupBox2.Controls.Add(this.tbUsuario);
             this.groupBox2.Controls.Add(this.lbUsuario);
             this.groupBox2.Controls.Add(this.rbPCOO);
             this.groupBox2.Controls.Add(this.rbPData);
@@ -79,14 +79,14 @@ namespace ExemploCSharp
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Informações";
             // 
-            // textBox1
+            // tbUsuario
             // 
-            this.textBox1.Location = new System.Drawing.Point(280, 84);
-            this.textBox1.MaxLength = 3;
-            this.textBox1.Name = "textBox1";
-            this.textBox1.Size = new System.Drawing.Size(37, 20);
-            this.textBox1.TabIndex = 7;
-            this.textBox1.Text = "001";
+            this.tbUsuario.Location = new System.Drawing.Point(280, 84);
+            this.tbUsuario.MaxLength = 3;
+            this.tbUsuario.Name = "tbUsuario";
+            this.tbUsuario.Size = new System.Drawing.Size(37, 20);
+            this.tbUsuario.TabIndex = 7;
+            this.tbUsuario.Text = "001";
             // 
             // lbUsuario
             // 
@@ -276,7 +276,7 @@ namespace ExemploCSharp
         private System.Windows.Forms.TextBox tbDadoFinal;
         private System.Windows.Forms.RadioButton rbPCOO;
         private System.Windows.Forms.RadioButton rbPData;
-        private System.Windows.Forms.TextBox textBox1;
+        private System.Windows.Forms.TextBox tbUsuario;
         private System.Windows.Forms.Label lbUsuario;
         private System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.RadioButton rbDiario;

@@ -67,7 +67,7 @@ namespace ExemploCSharp
         {
 
             int iUsuario;
-            if (!int.TryParse(textBox1.Text, out iUsuario))
+            if (!int.TryParse(tbUsuario.Text, out iUsuario))
             {
                 MessageBox.Show("Usuário inválido!");
                 return;
@@ -77,7 +77,7 @@ namespace ExemploCSharp
             btOK.Enabled = false;
 
             int iRetorno = 0;
-            string sParamentro = "";
+            string sParametro = "";
             string sChaveCripto = "";
             string sCNPJPAF = "";
             int iGerarUnico = 0;
@@ -87,9 +87,9 @@ namespace ExemploCSharp
                 iGerarUnico = 1;
 
             if (rbPData.Checked == true)
-                sParamentro = "D";
+                sParametro = "D";
             else
-                sParamentro = "C";
+                sParametro = "C";
 
             sChaveCripto = "CHAVE_CRIPTO_PLACEHOLDER";
             sCNPJPAF = "CNPJ_PAF_PLACEHOLDER";
@@ -97,7 +97,7 @@ namespace ExemploCSharp
             // Parsing drops leading zeros, so "001" is sent as "1". The combo's index is
             // passed directly, so item order must keep matching the numbers shown (0 MF to 4 RFD).
             // The index is -1 if nothing is selected.
-            iRetorno = FiscalPrinterPririro.BemaFI32.Pririro_FI_ArquivoMFD(tbOrigem.Text, tbDadoInicial.Text, tbDadoFinal.Text, sParamentro, iUsuario.ToString(), cbComando.SelectedIndex, sChaveCripto, sCNPJPAF, iGerarUnico);
+            iRetorno = FiscalPrinterPririro.BemaFI32.Pririro_FI_ArquivoMFD(tbOrigem.Text, tbDadoInicial.Text, tbDadoFinal.Text, sParametro, iUsuario.ToString(), cbComando.SelectedIndex, sChaveCripto, sCNPJPAF, iGerarUnico);
 
             // Only 1 counts as success. Every other code goes to Analisa_iRetorno.
             if (iRetorno == 1)
