@@ -50,9 +50,9 @@ namespace ExemploCSharp
 			base.Dispose( disposing );
 		}
 
-		#region C¢digo gerado pelo Windows Form Designer
+		#region Código gerado pelo Windows Form Designer
 		/// <summary>
-		/// Metodo necessario para suporte ao Deseigner - nao modifique 
+		/// Metodo necessario para suporte ao Designer - nao modifique 
 		/// o conteudo deste metodo com o editor de codigo.
 		/// </summary>
 		private void InitializeComponent()
@@ -366,7 +366,7 @@ namespace ExemploCSharp
 		/// </summary>
 		private void rbTxt_CheckedChanged(object sender, System.EventArgs e)
         {
-            string Name;
+            string Destino;
 
             if (tbArquivoDestino.Text.Length == 0)
                 tbArquivoDestino.Text = "Relatorio.txt";
@@ -374,15 +374,15 @@ namespace ExemploCSharp
             if (rbTxt.Checked)
             {
                 // Replaces the extension, or adds one, so "Relatorio.rtf" becomes "Relatorio.txt".
-                Name = System.IO.Path.ChangeExtension(tbArquivoDestino.Text, ".txt");
+                Destino = System.IO.Path.ChangeExtension(tbArquivoDestino.Text, ".txt");
                 filtro = "Arquivo Texto (*.txt)|*.txt";
             }
             else
             {
-                Name = System.IO.Path.ChangeExtension(tbArquivoDestino.Text, ".rtf");
+                Destino = System.IO.Path.ChangeExtension(tbArquivoDestino.Text, ".rtf");
                 filtro = "Arquivo RTF (*.rtf)|*.rtf";
             }
-            tbArquivoDestino.Text = Name;
+            tbArquivoDestino.Text = Destino;
         }
 
 		private void btOK_Click(object sender, System.EventArgs e)
