@@ -21,29 +21,29 @@ namespace TestaQRCode
 
                 byte[] cbNFCe1B61 = new byte[] { 0x1B, 0x61, 0x01 };
 
-                byte[] cbNFCeQR00 = new byte[] { 0x1D, 0x68, 50 };
+                byte[] cbNFCeBarrasAltura = new byte[] { 0x1D, 0x68, 50 };
 
-                byte[] cbNFCeQR01 = new byte[] { 0x1D, 0x77, 0x02 };
+                byte[] cbNFCeBarrasLargura = new byte[] { 0x1D, 0x77, 0x02 };
 
-                byte[] cbNFcTxtEntocaESC = new byte[6 + NFC_CH_Acesso.Length];
+                byte[] cbNFcTxtAcessoESC = new byte[6 + NFC_CH_Acesso.Length];
                 byte[] cbNFcTxtChaveESC = new byte[6 + CPF_CNPJ.Length];
-                byte[] cbNFcTxtTitleESC = new byte[] { 0x1D, 0x28, 0x6B, 0x03, 0x00, 0x31, 0x43, 0x04 };
-                byte[] cbNFcTxtDescESC = new byte[] { 0x1D, 0x28, 0x6B, 0x03, 0x00, 0x31, 0x45, 0x30 };
-                byte[] cbNFcTxtCorrECC = new byte[] { 0x1D, 0x28, 0x6B, 0x04, 0x00, 0x31, 0x41, 0x32, 0x00 };
+                byte[] cbNFcTxtTamanhoESC = new byte[] { 0x1D, 0x28, 0x6B, 0x03, 0x00, 0x31, 0x43, 0x04 };
+                byte[] cbNFcTxtCorrECC = new byte[] { 0x1D, 0x28, 0x6B, 0x03, 0x00, 0x31, 0x45, 0x30 };
+                byte[] cbNFcTxtModeloESC = new byte[] { 0x1D, 0x28, 0x6B, 0x04, 0x00, 0x31, 0x41, 0x32, 0x00 };
                 byte[] cbNFCeCodeLineRESULT = new byte[] { 0x1D, 0x28, 0x6B, 0x03, 0x00, 0x31, 0x52, 0x30 };
-                byte[] cbNFCeCodeLineSTORE = new byte[] { 0x1D, 0x28, 0x6B, 0x03, 0x00, 0x31, 0x51, 0x30 };
+                byte[] cbNFCeCodeLinePRINT = new byte[] { 0x1D, 0x28, 0x6B, 0x03, 0x00, 0x31, 0x51, 0x30 };
                 byte[] cbNFCeCutAve = new byte[] { 0x0A, 0x0A, 0x1D, 0x56, 0x48, 0x1D, 0x56, 0x42, 0x00 };
 
-                cbNFcTxtEntocaESC[0] = 0x1D;
-                cbNFcTxtEntocaESC[1] = 0x6B;
-                cbNFcTxtEntocaESC[2] = 0x49;
+                cbNFcTxtAcessoESC[0] = 0x1D;
+                cbNFcTxtAcessoESC[1] = 0x6B;
+                cbNFcTxtAcessoESC[2] = 0x49;
                 // Length byte counts the two code-set selector bytes (0x7b, 0x42) plus the data,
                 // so 22 digits give 24; a string over 253 characters would wrap when cast to byte.
-                cbNFcTxtEntocaESC[3] = (byte)(NFC_CH_Acesso.Length + 2);
-                cbNFcTxtEntocaESC[4] = 0x7b;
-                cbNFcTxtEntocaESC[5] = 0x42;
+                cbNFcTxtAcessoESC[3] = (byte)(NFC_CH_Acesso.Length + 2);
+                cbNFcTxtAcessoESC[4] = 0x7b;
+                cbNFcTxtAcessoESC[5] = 0x42;
 
-                System.Array.Copy(Encoding.ASCII.GetBytes(NFC_CH_Acesso), 0, cbNFcTxtEntocaESC, 6, NFC_CH_Acesso.Length);
+                System.Array.Copy(Encoding.ASCII.GetBytes(NFC_CH_Acesso), 0, cbNFcTxtAcessoESC, 6, NFC_CH_Acesso.Length);
 
                 cbNFcTxtChaveESC[0] = 0x1D;
                 cbNFcTxtChaveESC[1] = 0x6B;
@@ -66,20 +66,20 @@ namespace TestaQRCode
 
                 // Eight header bytes followed by the data; sized from character count, so the copy
                 // below would overflow if UTF-8 produced more bytes than characters.
-                byte[] cbNFCeCodeEspace = new byte[8 + qrCode.Length];
-                cbNFCeCodeEspace[0] = 0x1D;
-                cbNFCeCodeEspace[1] = 0x28;
-                cbNFCeCodeEspace[2] = 0x6B;
+                byte[] cbNFCeCodeSTORE = new byte[8 + qrCode.Length];
+                cbNFCeCodeSTORE[0] = 0x1D;
+                cbNFCeCodeSTORE[1] = 0x28;
+                cbNFCeCodeSTORE[2] = 0x6B;
                 // pL + 3 adds the three header bytes (0x31, 0x50, 0x30) to the data length, but
                 // any carry past 255 is dropped here and never reaches pH.
-                cbNFCeCodeEspace[3] = (byte)(pL + 3);
-                cbNFCeCodeEspace[4] = pH;
-                cbNFCeCodeEspace[5] = 0x31;
-                cbNFCeCodeEspace[6] = 0x50;
-                cbNFCeCodeEspace[7] = 0x30;
+                cbNFCeCodeSTORE[3] = (byte)(pL + 3);
+                cbNFCeCodeSTORE[4] = pH;
+                cbNFCeCodeSTORE[5] = 0x31;
+                cbNFCeCodeSTORE[6] = 0x50;
+                cbNFCeCodeSTORE[7] = 0x30;
 
                 byte[] qrCodeBytes = System.Text.Encoding.UTF8.GetBytes(qrCode);
-                System.Array.Copy(qrCodeBytes, 0, cbNFCeCodeEspace, 8, qrCodeBytes.Length);
+                System.Array.Copy(qrCodeBytes, 0, cbNFCeCodeSTORE, 8, qrCodeBytes.Length);
 
                 Console.WriteLine("1) Para porta serial:");
                 Console.WriteLine("2) Para porta ethernet:");
@@ -108,9 +108,9 @@ namespace TestaQRCode
                     // The same command sequence is sent over both transports; any change here must
                     // be mirrored in the network branch below.
                     port.Write(cbNFCe1B61, 0, cbNFCe1B61.Length);
-                    port.Write(cbNFCeQR00, 0, cbNFCeQR00.Length);
-                    port.Write(cbNFCeQR01, 0, cbNFCeQR01.Length);
-                    port.Write(cbNFcTxtEntocaESC, 0, cbNFcTxtEntocaESC.Length);
+                    port.Write(cbNFCeBarrasAltura, 0, cbNFCeBarrasAltura.Length);
+                    port.Write(cbNFCeBarrasLargura, 0, cbNFCeBarrasLargura.Length);
+                    port.Write(cbNFcTxtAcessoESC, 0, cbNFcTxtAcessoESC.Length);
                     port.Write(cbNFcTxtChaveESC, 0, cbNFcTxtChaveESC.Length);
                     // Two line feeds separate the barcodes from the QR code block.
                     port.Write(LF, 0, LF.Length);
@@ -118,14 +118,14 @@ namespace TestaQRCode
                     // Alignment is sent again before the QR block so it does not depend on state
                     // left by the barcode commands.
                     port.Write(cbNFCe1B61, 0, cbNFCe1B61.Length);
-                    port.Write(cbNFcTxtTitleESC, 0, cbNFcTxtTitleESC.Length);
-                    port.Write(cbNFcTxtDescESC, 0, cbNFcTxtDescESC.Length);
+                    port.Write(cbNFcTxtTamanhoESC, 0, cbNFcTxtTamanhoESC.Length);
                     port.Write(cbNFcTxtCorrECC, 0, cbNFcTxtCorrECC.Length);
-                    // The data must be stored before the print command is sent; the store command
-                    // follows the data block and the print command follows that.
+                    port.Write(cbNFcTxtModeloESC, 0, cbNFcTxtModeloESC.Length);
+                    // The data must be stored before the print command is sent: the store command
+                    // carries the data block and the print command follows it.
                     port.Write(cbNFCeCodeLineRESULT, 0, cbNFCeCodeLineRESULT.Length);
-                    port.Write(cbNFCeCodeEspace, 0, cbNFCeCodeEspace.Length);
-                    port.Write(cbNFCeCodeLineSTORE, 0, cbNFCeCodeLineSTORE.Length);
+                    port.Write(cbNFCeCodeSTORE, 0, cbNFCeCodeSTORE.Length);
+                    port.Write(cbNFCeCodeLinePRINT, 0, cbNFCeCodeLinePRINT.Length);
                     port.Write(cbNFCeCutAve, 0, cbNFCeCutAve.Length);
                     port.Close();
                 }
@@ -141,19 +141,19 @@ namespace TestaQRCode
                     NetworkStream stream = client.GetStream();
 
                     stream.Write(cbNFCe1B61, 0, cbNFCe1B61.Length);
-                    stream.Write(cbNFCeQR00, 0, cbNFCeQR00.Length);
-                    stream.Write(cbNFCeQR01, 0, cbNFCeQR01.Length);
-                    stream.Write(cbNFcTxtEntocaESC, 0, cbNFcTxtEntocaESC.Length);
+                    stream.Write(cbNFCeBarrasAltura, 0, cbNFCeBarrasAltura.Length);
+                    stream.Write(cbNFCeBarrasLargura, 0, cbNFCeBarrasLargura.Length);
+                    stream.Write(cbNFcTxtAcessoESC, 0, cbNFcTxtAcessoESC.Length);
                     stream.Write(cbNFcTxtChaveESC, 0, cbNFcTxtChaveESC.Length);
                     stream.Write(LF, 0, LF.Length);
                     stream.Write(LF, 0, LF.Length);
                     stream.Write(cbNFCe1B61, 0, cbNFCe1B61.Length);
-                    stream.Write(cbNFcTxtTitleESC, 0, cbNFcTxtTitleESC.Length);
-                    stream.Write(cbNFcTxtDescESC, 0, cbNFcTxtDescESC.Length);
+                    stream.Write(cbNFcTxtTamanhoESC, 0, cbNFcTxtTamanhoESC.Length);
                     stream.Write(cbNFcTxtCorrECC, 0, cbNFcTxtCorrECC.Length);
+                    stream.Write(cbNFcTxtModeloESC, 0, cbNFcTxtModeloESC.Length);
                     stream.Write(cbNFCeCodeLineRESULT, 0, cbNFCeCodeLineRESULT.Length);
-                    stream.Write(cbNFCeCodeEspace, 0, cbNFCeCodeEspace.Length);
-                    stream.Write(cbNFCeCodeLineSTORE, 0, cbNFCeCodeLineSTORE.Length);
+                    stream.Write(cbNFCeCodeSTORE, 0, cbNFCeCodeSTORE.Length);
+                    stream.Write(cbNFCeCodeLinePRINT, 0, cbNFCeCodeLinePRINT.Length);
                     stream.Write(cbNFCeCutAve, 0, cbNFCeCutAve.Length);
 
                     stream.Close();
