@@ -115,15 +115,15 @@ namespace ExemploCSharp
 
         private void btSave_Click(object sender, EventArgs e)
         {
-            using (SaveFileDialog frmFind = new SaveFileDialog())
+            using (SaveFileDialog frmSave = new SaveFileDialog())
             {
-                frmFind.Title = "Salvar arquivo";
+                frmSave.Title = "Salvar arquivo";
 
-                frmFind.Filter = filtro;
+                frmSave.Filter = filtro;
 
-                if (frmFind.ShowDialog() == DialogResult.OK)
+                if (frmSave.ShowDialog() == DialogResult.OK)
                 {
-                    tbArquivoDestino.Text = frmFind.FileName;
+                    tbArquivoDestino.Text = frmSave.FileName;
                 }
             }
         }
